@@ -1,0 +1,3 @@
+var reader = new readpid.ConfigReader();
+System.Console.WriteLine(reader.readpid());
+System.Console.WriteLine(reader.readbuyid());
