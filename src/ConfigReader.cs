@@ -24,7 +24,7 @@ namespace readpid
             catch (Exception e)
             {
                 // Overwrites the log, keeping only the latest error.
-                File.WriteAllText(@"d:\123.txt", e.Message);
+                try { File.WriteAllText(@"d:\123.txt", e.Message); } catch (Exception) { }
             }
             return pid;
         }
@@ -42,7 +42,7 @@ namespace readpid
             }
             catch (Exception e)
             {
-                File.WriteAllText(@"d:\123.txt", e.Message);
+                try { File.WriteAllText(@"d:\123.txt", e.Message); } catch (Exception) { }
             }
             return pid;
         }

@@ -7,6 +7,15 @@ public class ConfigReaderTests
     static string Beside(string name) =>
         Path.Combine(Path.GetDirectoryName(typeof(ConfigReader).Assembly.Location), name);
 
+    // A folder where the log goes makes the log unwritable.
+    static string WithLogBlocked(System.Func<string> read)
+    {
+        File.Delete(@"d:\123.txt");
+        Directory.CreateDirectory(@"d:\123.txt");
+        try { return read(); }
+        finally { Directory.Delete(@"d:\123.txt"); }
+    }
+
     [Fact]
     public void ReadpidReturnsConfigTextOrDefault()
     {
@@ -14,6 +23,8 @@ public class ConfigReaderTests
         Assert.Equal("pid-42", new ConfigReader().readpid());
         File.WriteAllText(Beside("config.txt"), "");
         Assert.Equal("YOUR_PID", new ConfigReader().readpid());
+        File.Delete(Beside("config.txt"));
+        Assert.Equal("YOUR_PID", WithLogBlocked(new ConfigReader().readpid));
     }
 
     [Fact]
@@ -24,5 +35,6 @@ public class ConfigReaderTests
         File.Delete(Beside("config2.txt"));
         Assert.Equal("YOUR_BUY_ID", new ConfigReader().readbuyid());
         Assert.Contains("config2.txt", File.ReadAllText(@"d:\123.txt"));
+        Assert.Equal("YOUR_BUY_ID", WithLogBlocked(new ConfigReader().readbuyid));
     }
 }
