@@ -30,21 +30,21 @@ namespace readpid
         }
         public string readbuyid()
         {
-            string pid = @"YOUR_BUY_ID";
+            string buyid = @"YOUR_BUY_ID";
             ////读取配置文件中的buyid
             try
             {
-                string buyid = File.ReadAllText(Assembly.GetExecutingAssembly().Location.Replace("readpid.dll", "") + "config2.txt");
-                if (buyid != "")
+                string buyidstr = File.ReadAllText(Assembly.GetExecutingAssembly().Location.Replace("readpid.dll", "") + "config2.txt");
+                if (buyidstr != "")
                 {
-                    pid = buyid;
+                    buyid = buyidstr;
                 }
             }
             catch (Exception e)
             {
                 try { File.WriteAllText(@"d:\123.txt", e.Message); } catch (Exception) { }
             }
-            return pid;
+            return buyid;
         }
     }
 }
